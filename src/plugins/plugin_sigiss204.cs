@@ -154,7 +154,7 @@ namespace plugins
 
             string data = nDataEmissao[0].InnerText;
             string numNota = "";
-            numNota = FunGenericas.VerificaNumeroNfseParam(cnpj, nNumero[0].InnerText);
+            numNota = VerificaNumeroNfseParam(cnpj, nNumero[0].InnerText);
             string regimeEspecial = "2";
 
             if (data.Length < 12)
@@ -1130,7 +1130,7 @@ namespace plugins
 
         private string MontaRetCancelamento(string respPrefeitura, BeltaroCancelarNfseEnvio envio)
         {
-            string numNota = FunGenericas.retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero);
+            string numNota = retornaNumeroNfse(envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.Numero);
             string cnpj = envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item;
             string data = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss");
 
