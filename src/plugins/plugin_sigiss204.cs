@@ -330,6 +330,137 @@ namespace plugins
             Log.WriteLine("RESPOSTA convertida\r\n" + resp);
         }
 
+        public void BeltaroEnviarLoteRps(BeltaroEnviarLoteRpsEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
+        {
+            Log.WriteLine("plugin_sigiss204 BeltaroEnviarLoteRps " + VERSAO);
+            nfse_sigiss204.EnviarLoteRpsEnvio enviotmp = ConverteEnviarLoteRpsEnvio(envio);
+            Stream ms = new MemoryStream( 512000);
+            XmlSerializer serializer = new XmlSerializer(typeof(nfse_sigiss204.EnviarLoteRpsEnvio));
+            serializer.Serialize(ms, enviotmp);
+
+            ms.Seek(0, SeekOrigin.Begin);
+            byte[] arr = new byte[ms.Length];
+            ms.Read(arr, 0, (int)ms.Length);
+            string xml = UTF8Encoding.UTF8.GetString(arr);
+            Log.WriteLine("ENVIO convertido\r\n" + xml);
+            XmlDocument xmlDoc = FunGenericas.CriaXmlDocument(xml);
+
+            ValidadorXml.ValidaXML(NAMESPACE, "nfse_sigiss204.xsd", xmlDoc);
+
+            string van_ambiente = envio.Ambiente;
+            string cnpj = envio.EnviarLoteRpsEnvio.LoteRps.CpfCnpj.Item;
+
+            string resp = this.Transmite(url, certificado, "RecepcionarLoteRps", xml, cnpj, van_ambiente);
+
+            Log.WriteLine("RESPOSTA\r\n" + resp);
+
+            if (resp.Contains("&lt;") || resp.Contains("&gt;"))
+            {
+                resp = resp.Replace("&lt;", "<").Replace("&gt;", ">");
+                int posinicio = resp.IndexOf("<EnviarLoteRpsResposta");
+                resp = resp.Substring(posinicio);
+                int tmp = resp.LastIndexOf("</EnviarLoteRpsResposta>") + 24;
+                resp = resp.Substring(0, tmp);
+                Log.WriteLine("RESPOSTA TRATADA\r\n" + resp);
+            }
+
+            try
+            {
+                ms = new MemoryStream( 512000);
+                arr = UTF8Encoding.UTF8.GetBytes(resp);
+                ms.Write(arr, 0, arr.Length);
+                ms.Seek(0, SeekOrigin.Begin);
+                serializer = new XmlSerializer(typeof(nfse_sigiss204.EnviarLoteRpsResposta));
+                nfse_sigiss204.EnviarLoteRpsResposta respProvedor = (nfse_sigiss204.EnviarLoteRpsResposta)serializer.Deserialize(ms);
+
+                protocolo = "";
+                string numeroLote = "";
+                string dataRecebimento = "";
+                for (int i = 0; i < respProvedor.ItemsElementName.Length; i++)
+                {
+                    if (respProvedor.ItemsElementName[i] == nfse_sigiss204.ItemsChoiceType6.Protocolo)
+                        protocolo = (string)respProvedor.Items[i];
+                    else if (respProvedor.ItemsElementName[i] == nfse_sigiss204.ItemsChoiceType6.NumeroLote)
+                        numeroLote = (string)respProvedor.Items[i];
+                    else if (respProvedor.ItemsElementName[i] == nfse_sigiss204.ItemsChoiceType6.DataRecebimento)
+                        dataRecebimento = ((DateTime)respProvedor.Items[i]).ToString("yyyy-MM-ddTHH:mm:ss");
+                }
+
+                if (protocolo != "")
+                {
+                    /* Guarda o primeiro RPS do lote para a consulta de lote quando a Prefeitura retornar vazio */
+                    if (!System.IO.Directory.Exists("controle"))
+                        System.IO.Directory.CreateDirectory("controle");
+
+                    nfsetipos.tcIdentificacaoRps rps = envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Rps.IdentificacaoRps;
+                    System.IO.StreamWriter swArq = new System.IO.StreamWriter("controle\\" + cnpj + "." + protocolo);
+                    swArq.WriteLine(rps.Numero + "|" + rps.Serie + "|" + rps.Tipo);
+                    swArq.Close();
+
+                    resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><NumeroLote>" + numeroLote + "</NumeroLote><DataRecebimento>" + dataRecebimento + "</DataRecebimento><Protocolo>" + protocolo + "</Protocolo></EnviarLoteRpsResposta>";
+                }
+                else
+                {
+                    resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + montaMensagemRetorno(resp, cnpj) + "</ListaMensagemRetorno></EnviarLoteRpsResposta>";
+                }
+            }
+            catch (Exception e)
+            {
+                Log.WriteLine("Lote com erro: catch " + e.Message);
+                resposta = "<EnviarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo><Mensagem>Erro de exceção no plugin</Mensagem><Correcao>" + e.ToString() + "</Correcao></MensagemRetorno></ListaMensagemRetorno></EnviarLoteRpsResposta>";
+            }
+        }
+
+        public void BeltaroCancelarNfse(BeltaroCancelarNfseEnvio envio, string url, X509Certificate2 certificado, ref string resposta)
+        {
+            Log.WriteLine("plugin_sigiss204 BeltaroCancelarNfse " + VERSAO);
+            nfse_sigiss204.CancelarNfseEnvio enviotmp = ConverteCancelarNfseEnvio(envio);
+            Stream ms = new MemoryStream( 512000);
+            XmlSerializer serializer = new XmlSerializer(typeof(nfse_sigiss204.CancelarNfseEnvio));
+            serializer.Serialize(ms, enviotmp);
+
+            ms.Seek(0, SeekOrigin.Begin);
+            byte[] arr = new byte[ms.Length];
+            ms.Read(arr, 0, (int)ms.Length);
+            string xml = UTF8Encoding.UTF8.GetString(arr);
+            Log.WriteLine("ENVIO convertido\r\n" + xml);
+            XmlDocument xmlDoc = FunGenericas.CriaXmlDocument(xml);
+
+            ValidadorXml.ValidaXML(NAMESPACE, "nfse_sigiss204.xsd", xmlDoc);
+
+            string van_ambiente = envio.Ambiente;
+            string cnpj = envio.CancelarNfseEnvio.Pedido.InfPedidoCancelamento.IdentificacaoNfse.CpfCnpj.Item;
+
+            string resp = this.Transmite(url, certificado, "CancelarNfse", xml, cnpj, van_ambiente);
+
+            Log.WriteLine("RESPOSTA\r\n" + resp);
+
+            if (resp.Contains("&lt;") || resp.Contains("&gt;"))
+            {
+                resp = resp.Replace("&lt;", "<").Replace("&gt;", ">");
+                int posinicio = resp.IndexOf("<CancelarNfseResposta");
+                resp = resp.Substring(posinicio);
+                int tmp = resp.LastIndexOf("</CancelarNfseResposta>") + 23;
+                resp = resp.Substring(0, tmp);
+                Log.WriteLine("RESPOSTA TRATADA\r\n" + resp);
+            }
+
+            try
+            {
+                XmlDocument xmltmp = new XmlDocument();
+                xmltmp.LoadXml(resp);
+                if (xmltmp.GetElementsByTagName("Confirmacao", "*").Count > 0)
+                    resposta = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\">" + MontaRetCancelamento(resp, envio) + "</CancelarNfseResposta>";
+                else
+                    resposta = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno>" + montaMensagemRetorno(resp, cnpj) + "</ListaMensagemRetorno></CancelarNfseResposta>";
+            }
+            catch (Exception e)
+            {
+                Log.WriteLine("Cancelamento com erro: catch " + e.Message);
+                resposta = "<CancelarNfseResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><ListaMensagemRetorno><MensagemRetorno><Codigo>E99</Codigo><Mensagem>Erro de exceção no plugin</Mensagem><Correcao>" + e.ToString() + "</Correcao></MensagemRetorno></ListaMensagemRetorno></CancelarNfseResposta>";
+            }
+        }
+
         public nfse_sigiss204.EnviarLoteRpsEnvio ConverteEnviarLoteRpsEnvio(nfsetipos.BeltaroEnviarLoteRpsEnvio orig)
         {
             nfse_sigiss204.EnviarLoteRpsEnvio dest = new nfse_sigiss204.EnviarLoteRpsEnvio();

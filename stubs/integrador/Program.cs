@@ -39,6 +39,12 @@ namespace integrador
                         solucao.RetornaURLs(ref resposta, ref homologacao);
                         resposta = "producao: " + resposta + "\nhomologacao: " + homologacao;
                         break;
+                    case "EnviarLoteRps":
+                        solucao.BeltaroEnviarLoteRps(LeEnvelope<BeltaroEnviarLoteRpsEnvio>(args[1]), args[2], null, ref resposta);
+                        break;
+                    case "CancelarNfse":
+                        solucao.BeltaroCancelarNfse(LeEnvelope<BeltaroCancelarNfseEnvio>(args[1]), args[2], null, ref resposta);
+                        break;
                     case "ConsultarLoteRps":
                         solucao.BeltaroConsultarLoteRps(LeEnvelope<BeltaroConsultarLoteRpsEnvio>(args[1]), args[2], null, ref resposta);
                         break;
