@@ -17,7 +17,7 @@ namespace plugin_sigiss204.Tests
 
         static Ambiente()
         {
-            string pasta = Path.Combine(Path.GetTempPath(), "plugin_sigiss204_" + Guid.NewGuid().ToString("N"));
+            string pasta = Path.Combine(pastaTestes, "trabalho");
             Directory.CreateDirectory(pasta);
             File.WriteAllText(Path.Combine(pasta, "integrador_nfse.xml"), "<?xml version=\"1.0\" encoding=\"utf-8\"?><integrador>"
                 + Empresa(CNPJ, "n", "sim") + Empresa(CNPJ_NUMERO_PREFEITURA, "s", "nao") + "</integrador>");

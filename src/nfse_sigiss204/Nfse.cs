@@ -719,6 +719,15 @@ namespace nfse_sigiss204 {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.abrasf.org.br/nfse.xsd")]
     public partial class tcInfNfse {
+        
+        /// <remarks/>
+        public string Numero;
+        
+        /// <remarks/>
+        public string CodigoVerificacao;
+        
+        /// <remarks/>
+        public System.DateTime DataEmissao;
     }
     
     /// <remarks/>

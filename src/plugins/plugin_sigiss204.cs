@@ -723,15 +723,20 @@ namespace plugins
             if (orig.Item.GetType() == typeof(nfse_sigiss204.ConsultarNfseFaixaRespostaListaNfse))
             {
                 dest.Item = new nfsetipos.ConsultarNfseFaixaRespostaListaNfse();
-                nfsetipos.tcCompNfse[] compnfse = new nfsetipos.tcCompNfse[1];
-                compnfse[0] = new nfsetipos.tcCompNfse();
                 nfse_sigiss204.ConsultarNfseFaixaRespostaListaNfse orignfse = (nfse_sigiss204.ConsultarNfseFaixaRespostaListaNfse)orig.Item;
-                compnfse[0].Nfse = new nfsetipos.tcNfse();
-                compnfse[0].Nfse.versao = "2.04";
-                compnfse[0].Nfse.InfNfse = new nfsetipos.tcInfNfse();
-                nfse_sigiss204.tcInfNfse origInf = (orignfse.CompNfse[0].Nfse.InfNfse);
-                nfsetipos.tcInfNfse destInf = (compnfse[0].Nfse.InfNfse);
-
+                nfsetipos.tcCompNfse[] compnfse = new nfsetipos.tcCompNfse[orignfse.CompNfse.Length];
+                for (int i = 0; i < compnfse.Length; i++)
+                {
+                    compnfse[i] = new nfsetipos.tcCompNfse();
+                    compnfse[i].Nfse = new nfsetipos.tcNfse();
+                    compnfse[i].Nfse.versao = "2.04";
+                    compnfse[i].Nfse.InfNfse = new nfsetipos.tcInfNfse();
+                    nfse_sigiss204.tcInfNfse origInf = (orignfse.CompNfse[i].Nfse.InfNfse);
+                    nfsetipos.tcInfNfse destInf = (compnfse[i].Nfse.InfNfse);
+                    destInf.Numero = origInf.Numero;
+                    destInf.CodigoVerificacao = origInf.CodigoVerificacao;
+                    destInf.DataEmissao = origInf.DataEmissao;
+                }
 
                 ((nfsetipos.ConsultarNfseFaixaRespostaListaNfse)dest.Item).CompNfse = compnfse;
 

@@ -305,6 +305,9 @@ namespace nfsetipos
     [XmlType(Namespace = "http://www.abrasf.org.br/nfse.xsd")]
     public class tcInfNfse
     {
+        public string Numero;
+        public string CodigoVerificacao;
+        public DateTime DataEmissao;
     }
 
     [XmlType(Namespace = "http://www.abrasf.org.br/nfse.xsd")]
