@@ -44,6 +44,13 @@ namespace plugin_sigiss204.Tests
             resposta = ConsultaLote(sigiss, "999");
             Assert.Equal("3", Assert.Single(ServicoSigiss.Textos(resposta, "Situacao")));
             Assert.Equal("E86", Assert.Single(ServicoSigiss.Textos(resposta, "Codigo")));
+
+            /* Resposta da Prefeitura convertida por ConverteConsultarLoteRpsResposta: a NFS-e com o seu RPS */
+            resposta = new plugins.plugin_sigiss204().ConverteConsultarLoteRpsResposta("<ConsultarLoteRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>4</Situacao><ListaNfse><CompNfse><Nfse><InfNfse><Numero>"
+                + ano + "00000000001</Numero><CodigoVerificacao>AB12CD34</CodigoVerificacao><DataEmissao>" + ano + "-12-18T10:00:00</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>101</Numero><Serie>A</Serie><Tipo>1</Tipo></IdentificacaoRps>"
+                + "</Rps></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ListaNfse></ConsultarLoteRpsResposta>");
+            Assert.Equal(new[] { ano + "00000000001", "101" }, ServicoSigiss.Textos(resposta, "Numero"));
+            Assert.Equal("A", Assert.Single(ServicoSigiss.Textos(resposta, "Serie")));
         }
 
         [Fact]

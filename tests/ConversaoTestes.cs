@@ -28,9 +28,11 @@ namespace plugin_sigiss204.Tests
         }
 
         [Fact]
-        public void ConverteEnviarLoteRpsEnvio_municipio_de_incidencia_contato_e_esquema()
+        public void ConverteEnviarLoteRpsEnvio_municipio_de_incidencia_contato_endereco_exterior_e_esquema()
         {
             BeltaroEnviarLoteRpsEnvio envio = Ambiente.Exemplo<BeltaroEnviarLoteRpsEnvio>("EnviarLoteRps");
+            envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Tomador.Endereco.Uf = "EX";
+            envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.Servico.CodigoPais = "1600";
             envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[1].InfDeclaracaoPrestacaoServico.Tomador.Contato = new tcContato { Telefone = "3133330000" };
             envio.EnviarLoteRpsEnvio.LoteRps.QuantidadeRps = 2;
 
@@ -52,6 +54,11 @@ namespace plugin_sigiss204.Tests
             nfse_sigiss204.tcContato email = plugin.ConverteEnviarLoteRpsEnvio(envio).LoteRps.ListaRps[1].InfDeclaracaoPrestacaoServico.TomadorServico.Contato;
             Assert.Equal(new[] { nfse_sigiss204.ItemsChoiceType.Email }, email.ItemsElementName);
             Assert.Equal(new[] { "contato@example.com" }, email.Items);
+            envio.EnviarLoteRpsEnvio.LoteRps.ListaRps[1].InfDeclaracaoPrestacaoServico.Tomador.Contato = null;
+            Assert.Null(plugin.ConverteEnviarLoteRpsEnvio(envio).LoteRps.ListaRps[1].InfDeclaracaoPrestacaoServico.TomadorServico.Contato);
+
+            nfse_sigiss204.tcEnderecoExterior exterior = Assert.IsType<nfse_sigiss204.tcEnderecoExterior>(lote.LoteRps.ListaRps[0].InfDeclaracaoPrestacaoServico.TomadorServico.Item);
+            Assert.Equal("1600", exterior.CodigoPais);
 
             StringWriter xml = new StringWriter();
             new XmlSerializer(typeof(nfse_sigiss204.EnviarLoteRpsEnvio)).Serialize(xml, lote);

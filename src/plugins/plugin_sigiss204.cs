@@ -79,10 +79,16 @@ namespace plugins
                 string nomeArq = envio.ConsultarLoteRpsEnvio.Prestador.CpfCnpj.Item + "." + numlote;
                 System.IO.StreamReader srArq = new System.IO.StreamReader("controle\\" + nomeArq);
                 string retorno = "";
-                
-                retorno = srArq.ReadLine();
-                string []valor = retorno.Split('|');
-                srArq.Close();
+                string []valor;
+                try
+                {
+                    retorno = srArq.ReadLine();
+                    valor = retorno.Split('|');
+                }
+                finally
+                {
+                    srArq.Close();
+                }
                 BeltaroConsultarNfseRpsEnvio beltaroConsultarNfseRpsEnvio = new BeltaroConsultarNfseRpsEnvio();
                 beltaroConsultarNfseRpsEnvio.ConsultarNfseRpsEnvio = new ConsultarNfseRpsEnvio();
                 beltaroConsultarNfseRpsEnvio.ConsultarNfseRpsEnvio.IdentificacaoRps = new tcIdentificacaoRps();
@@ -588,6 +594,7 @@ namespace plugins
                             destServico.CodigoPais = origServico.CodigoPais;
 
                         endexterior.CodigoPais = (origServico.CodigoPais).ToString().Trim();
+                        destTomador.Item = endexterior;
                     }else{
                         nfse_sigiss204.tcEndereco endNac = new nfse_sigiss204.tcEndereco();
                         endNac.Endereco = origTomador.Endereco.Endereco;
@@ -603,9 +610,9 @@ namespace plugins
                 }
 
                 int qtdContato = 0;
-                if (origTomador.Contato.Telefone != null && origTomador.Contato.Email != null)
+                if (origTomador.Contato != null && origTomador.Contato.Telefone != null && origTomador.Contato.Email != null)
                     qtdContato = 2;
-                else if (origTomador.Contato.Telefone != null || origTomador.Contato.Email != null)
+                else if (origTomador.Contato != null && (origTomador.Contato.Telefone != null || origTomador.Contato.Email != null))
                     qtdContato = 1;
 
 
@@ -1500,6 +1507,10 @@ namespace plugins
 				resp = "";
 				String Stuspcon =  "";
 				Identificacaorps = xmltmp.GetElementsByTagName("IdentificacaoRps", "*");
+				if (Identificacaorps.Count > 0){
+					iDRps = Identificacaorps[0].ChildNodes.Item(0).InnerText;
+					serieRps = Identificacaorps[0].ChildNodes.Item(1).InnerText;
+				}
 				if (iDRps == ""){
 				iDRps = "0";
 				}
