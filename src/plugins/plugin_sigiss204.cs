@@ -17,7 +17,7 @@ namespace plugins
 
         public void Versao(ref string versao)
         {
-            versao = "4";
+            versao = VERSAONOVA;
         }
 
         public void RetornaURLs(ref string producao, ref string homologacao)
