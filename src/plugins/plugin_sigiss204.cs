@@ -229,7 +229,6 @@ namespace plugins
 			XmlNodeList node = null;
 			XmlNodeList node2 = null;
 			XmlNodeList numeroNfseNode = null;
-			XmlNodeList numeroNfseNode2 = null;
 			XmlNodeList serieNfse = null;
 			XmlNodeList codigoVerificacao = null;
 			XmlNodeList optanteSimplesN = null;
@@ -238,8 +237,7 @@ namespace plugins
 
 			node2 = resptmp.GetElementsByTagName("DataEmissao", "*");
 						
-			numeroNfseNode = resptmp.GetElementsByTagName("DataEmissao", "*");
-			numeroNfseNode2 = resptmp.GetElementsByTagName("Numero", "*");
+			numeroNfseNode = resptmp.GetElementsByTagName("Numero", "*");
 			serieNfse = resptmp.GetElementsByTagName("Serie", "*");
 			codigoVerificacao = resptmp.GetElementsByTagName("CodigoVerificacao", "*");
 			optanteSimplesN = resptmp.GetElementsByTagName("OptanteSimplesNacional", "*");
@@ -251,13 +249,13 @@ namespace plugins
 			{
 				iDRps = jNoderps.ChildNodes.Item(0).InnerText;
 			}
-			if (numeroNfseNode2 != null && numeroNfseNode2.Count > 0)
+			if (numeroNfseNode != null && numeroNfseNode.Count > 0)
 			{
-				resposta = "<ConsultarNfseRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><CompNfse><Nfse><InfNfse><Numero>" + numeroNfseNode2[0].InnerText + "</Numero><CodigoVerificacao>" + codigoVerificacao[0].InnerText + "</CodigoVerificacao><DataEmissao>" + FormataData (node2[0].InnerText) + "</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + iDRps + "</Numero><Serie>" + serieNfse[0].InnerText + "</Serie><Tipo>1</Tipo></IdentificacaoRps><DataEmissao>" + FormataData (node2[0].InnerText) + "</DataEmissao><Status>1</Status></Rps><Competencia>" + FormataData (node2[0].InnerText) + "</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ConsultarNfseRpsResposta>";
+				resposta = "<ConsultarNfseRpsResposta xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><CompNfse><Nfse><InfNfse><Numero>" + numeroNfseNode[0].InnerText + "</Numero><CodigoVerificacao>" + codigoVerificacao[0].InnerText + "</CodigoVerificacao><DataEmissao>" + FormataData (node2[0].InnerText) + "</DataEmissao><DeclaracaoPrestacaoServico><InfDeclaracaoPrestacaoServico><Rps><IdentificacaoRps><Numero>" + iDRps + "</Numero><Serie>" + serieNfse[0].InnerText + "</Serie><Tipo>1</Tipo></IdentificacaoRps><DataEmissao>" + FormataData (node2[0].InnerText) + "</DataEmissao><Status>1</Status></Rps><Competencia>" + FormataData (node2[0].InnerText) + "</Competencia></InfDeclaracaoPrestacaoServico></DeclaracaoPrestacaoServico></InfNfse></Nfse></CompNfse></ConsultarNfseRpsResposta>";
 			}
 			else
 			{
-				if (numeroNfseNode2 == null || numeroNfseNode2.Count == 0){
+				if (numeroNfseNode == null || numeroNfseNode.Count == 0){
 					node = resptmp.GetElementsByTagName("MensagemRetorno", "*");
 					if (node.Count == 0)
 					{
@@ -1385,14 +1383,14 @@ namespace plugins
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             ServicePointManager.ServerCertificateValidationCallback += (sender, certificate, chain, sslPolicyErrors) => { return sslPolicyErrors == SslPolicyErrors.None; };
 
-            HttpWebRequest httpWebRequest2 = (HttpWebRequest)System.Net.WebRequest.Create(url);
+            HttpWebRequest httpWebRequest = (HttpWebRequest)System.Net.WebRequest.Create(url);
 
             if (url.ToLower().StartsWith("https")) 
             {
-                httpWebRequest2.ClientCertificates.Add(certificado);
+                httpWebRequest.ClientCertificates.Add(certificado);
             }
-            httpWebRequest2.Method = "POST";
-            httpWebRequest2.ContentType = "text/xml;charset=UTF-8";
+            httpWebRequest.Method = "POST";
+            httpWebRequest.ContentType = "text/xml;charset=UTF-8";
 
             if (FunGenericas.BuscaComplementosConfigurador(cnpj, "layoutTaubate").Trim().ToLower().Equals("sim"))
             {
@@ -1415,24 +1413,24 @@ namespace plugins
             int.TryParse(tmpTimeout, out tTimeOut);
             if (tTimeOut > 100)
             {
-                int timeOutOriginal = httpWebRequest2.Timeout;
-                httpWebRequest2.Timeout = tTimeOut * 1000;
-                Log.WriteLine("Timeout alterado de " + timeOutOriginal + " para: " + httpWebRequest2.Timeout);
+                int timeOutOriginal = httpWebRequest.Timeout;
+                httpWebRequest.Timeout = tTimeOut * 1000;
+                Log.WriteLine("Timeout alterado de " + timeOutOriginal + " para: " + httpWebRequest.Timeout);
             }
 
 
             UTF8Encoding encoding = new UTF8Encoding();
             byte[] bytes = encoding.GetBytes(soap);
 
-            httpWebRequest2.ContentLength = bytes.Length;
+            httpWebRequest.ContentLength = bytes.Length;
 
-            Stream requestStream = httpWebRequest2.GetRequestStream();
+            Stream requestStream = httpWebRequest.GetRequestStream();
             requestStream.Write(bytes, 0, bytes.Length);
             requestStream.Close();
 
-            WebResponse webResponse2 = httpWebRequest2.GetResponse();
+            WebResponse webResponse = httpWebRequest.GetResponse();
 
-            StreamReader sr = new StreamReader(webResponse2.GetResponseStream());
+            StreamReader sr = new StreamReader(webResponse.GetResponseStream());
             string result = sr.ReadToEnd();
             sr.Close();
 
@@ -1505,7 +1503,7 @@ namespace plugins
 				serieNfse = xmltmp.GetElementsByTagName("Serie", "*");
 				codigoVerificacao = xmltmp.GetElementsByTagName("CodigoVerificacao", "*");
 				resp = "";
-				String Stuspcon =  "";
+				String situacao =  "";
 				Identificacaorps = xmltmp.GetElementsByTagName("IdentificacaoRps", "*");
 				if (Identificacaorps.Count > 0){
 					iDRps = Identificacaorps[0].ChildNodes.Item(0).InnerText;
@@ -1534,17 +1532,17 @@ namespace plugins
 						for (int i = 0; i < cmensagem.Count;i++)
 						{
 							resp = resp + "<MensagemRetorno><Codigo>" + cmensagem[i].InnerText + "</Codigo><Mensagem>" + emensagem[i].InnerText + "</Mensagem></MensagemRetorno>";
-							Stuspcon = "3";
+							situacao = "3";
 							Log.WriteLine("RESP "+resp);
 						}
 
 					}
 					else{
 						resp = "<MensagemRetorno><Codigo>E999</Codigo><Mensagem>Lote ainda não processado.</Mensagem><Correcao>Realize a Consulta do Lote mais tarde!</Correcao></MensagemRetorno>";
-						Stuspcon=  "2";
+						situacao=  "2";
 					}
 
-					resposta = "<ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>" + Stuspcon + "</Situacao><ListaMensagemRetorno>" + resp + "</ListaMensagemRetorno></ConsultarLoteRpsResposta>";
+					resposta = "<ConsultarLoteRpsResposta xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" xmlns=\"http://www.abrasf.org.br/nfse.xsd\"><Situacao>" + situacao + "</Situacao><ListaMensagemRetorno>" + resp + "</ListaMensagemRetorno></ConsultarLoteRpsResposta>";
 				}
 			}
 			catch (Exception e)
