@@ -591,7 +591,7 @@ namespace plugins
                         if (origServico.CodigoPais != null) 
                             destServico.CodigoPais = origServico.CodigoPais;
 
-                        endexterior.CodigoPais = (origServico.CodigoPais).ToString().Trim();
+                        endexterior.CodigoPais = origServico.CodigoPais.Trim();
                         destTomador.Item = endexterior;
                     }else{
                         nfse_sigiss204.tcEndereco endNac = new nfse_sigiss204.tcEndereco();
@@ -736,8 +736,8 @@ namespace plugins
                     compnfse[i].Nfse = new nfsetipos.tcNfse();
                     compnfse[i].Nfse.versao = "2.04";
                     compnfse[i].Nfse.InfNfse = new nfsetipos.tcInfNfse();
-                    nfse_sigiss204.tcInfNfse origInf = (orignfse.CompNfse[i].Nfse.InfNfse);
-                    nfsetipos.tcInfNfse destInf = (compnfse[i].Nfse.InfNfse);
+                    nfse_sigiss204.tcInfNfse origInf = orignfse.CompNfse[i].Nfse.InfNfse;
+                    nfsetipos.tcInfNfse destInf = compnfse[i].Nfse.InfNfse;
                     destInf.Numero = origInf.Numero;
                     destInf.CodigoVerificacao = origInf.CodigoVerificacao;
                     destInf.DataEmissao = origInf.DataEmissao;
